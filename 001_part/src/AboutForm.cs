@@ -1,0 +1,31 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public sealed partial class AboutForm : Form
+{
+	private IContainer components;
+	private Label lblVersion;
+	private Label lblAppName;
+	private LinkLabel linkWebsite1;
+	private LinkLabel linkWebsite2;
+	private LinkLabel linkProject;
+	private LinkLabel linkWebsite3;
+	private Button btnOk;
+	private LinkLabel linkAuthor;
+	public AboutForm()
+	{
+		InitializeComponent();
+		// Handler wiring happens after InitializeComponent, so OnLoad runs once the controls
+		// exist.
+		Load += OnLoad;
+	}
+	
+	protected override void Dispose(bool disposing)
+	{
+		// components is null when the designer created no container-owned parts.
+		if (disposing && components != null) {
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+}

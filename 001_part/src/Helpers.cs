@@ -1,0 +1,6 @@
+internal sealed partial class Helpers
+{
+	public Helpers()
+	{
+	}
+}

@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+[DebuggerNonUserCode]
+internal sealed class Resources2
+{
+	private static ResourceManager resourceMan;
+	private static CultureInfo resourceCulture;
+	internal Resources2()
+	{
+	}
+	internal static ResourceManager GetResourceManager()
+	{
+		if (object.ReferenceEquals(resourceMan, null)) {
+			ResourceManager temp = new ResourceManager("FMEEGui.Resources", typeof(Resources2).Assembly);
+			resourceMan = temp;
+		}
+		return resourceMan;
+	}
+
+	internal static CultureInfo GetCulture()
+	{
+		return resourceCulture;
+	}
+
+	internal static void SetCulture(CultureInfo value)
+	{
+		resourceCulture = value;
+	}
+}

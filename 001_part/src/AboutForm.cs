@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -18,6 +19,15 @@ public sealed partial class AboutForm : Form
 		// Handler wiring happens after InitializeComponent, so OnLoad runs once the controls
 		// exist.
 		Load += OnLoad;
+	}
+	private void OnLoad(object sender, EventArgs e)
+	{
+		lblAppName.Text = Helpers.GetApplicationTitle();
+		lblVersion.Text = "Version " + typeof(AboutForm).Assembly.GetName().Version;
+	}
+	private void btnOk_Click(object sender, EventArgs e)
+	{
+		Close();
 	}
 	
 	protected override void Dispose(bool disposing)

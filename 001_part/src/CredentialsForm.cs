@@ -25,6 +25,23 @@ public sealed partial class CredentialsForm : Form
 		// Load handler is attached after the controls are built.
 		Load += new global::System.EventHandler(OnLoad);
 	}
+	private void OnLoad(object sender, EventArgs e)
+	{
+		txtCode.Text = SettingsStore.GetSetting("Code", string.Empty);
+		txtSecret.Text = SettingsStore.GetSetting("Secret", string.Empty);
+		txtToken.Text = SettingsStore.GetSetting("Token", string.Empty);
+	}
+	private void btnOk_Click(object sender, EventArgs e)
+	{
+		SettingsStore.SetSetting("Code", txtCode.Text.Trim());
+		SettingsStore.SetSetting("Secret", txtSecret.Text.Trim());
+		SettingsStore.SetSetting("Token", txtToken.Text.Trim());
+		Close();
+	}
+	private void btnCancel_Click(object sender, EventArgs e)
+	{
+		Close();
+	}
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null) {

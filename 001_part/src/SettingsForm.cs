@@ -42,9 +42,9 @@ public sealed class SettingsForm : Form
 		// Define link text and attributes.
 		string linkText = "Google Event Calendar (The embedded link will open the\nlist of \"Event Calendars\" in your Google account.)";
 		linkGoogle.Text = linkText;
-		// The link covers 4 characters starting at index 48 of linkText; editing that text moves
-		// the clickable span.
-		linkGoogle.Links.Add(48, 4, @"https://www.google.com/calendar/render?tab=wc&mode=month#event-edit");
+		// The link covers the word "link", 4 characters starting at index 36 of linkText; editing
+		// that text moves the clickable span.
+		linkGoogle.Links.Add(36, 4, @"https://www.google.com/calendar/render?tab=wc&mode=month#event-edit");
 		linkGoogle.TextAlign = ContentAlignment.TopCenter;
 
 		string hours = "hours";
@@ -118,7 +118,7 @@ public sealed class SettingsForm : Form
 				chkLogging.Checked = false;
 			}
 			// Verify the core service is on and insert the running instance's unique id.
-			long sessionId = IxneRel.Connector.GUI();
+			long sessionId = IxneRel.Connector.GetUniqueId();
 			// Ids of 10 or below are shown as "not running".
 			if (sessionId > 10) {
 				lblInstanceID.Text = sessionId.ToString();
@@ -220,7 +220,7 @@ public sealed class SettingsForm : Form
 				// The service is signalled only while running; a stopped service picks up the new
 				// values when it next starts.
 				if (service.Status == ServiceControllerStatus.Running) {
-					IxneRel.Connector.SSF();
+					IxneRel.Connector.Initialize();
 					try {
 						// 128 is the lowest custom command code a Windows service accepts; codes
 						// below it are reserved.

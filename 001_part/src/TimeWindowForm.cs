@@ -174,7 +174,7 @@ public sealed class TimeWindowForm : Form
         // weekendStartLabel
         // 
         this.weekendStartLabel.AutoSize = true;
-        this.weekendStartLabel.Location = new System.Drawing.Point(41, 184);
+        this.weekendStartLabel.Location = new System.Drawing.Point(41, 148);
         this.weekendStartLabel.Name = "weekendStartLabel";
         this.weekendStartLabel.Size = new System.Drawing.Size(79, 13);
         this.weekendStartLabel.TabIndex = 8;
@@ -192,7 +192,7 @@ public sealed class TimeWindowForm : Form
         // weekendEndLabel
         // 
         this.weekendEndLabel.AutoSize = true;
-        this.weekendEndLabel.Location = new System.Drawing.Point(41, 148);
+        this.weekendEndLabel.Location = new System.Drawing.Point(41, 184);
         this.weekendEndLabel.Name = "weekendEndLabel";
         this.weekendEndLabel.Size = new System.Drawing.Size(79, 13);
         this.weekendEndLabel.TabIndex = 6;

@@ -51,7 +51,8 @@ public abstract class FormTest : IDisposable
     /// <summary>
     /// Runs open, which may show modal dialogs, and names each one that shows: a message box by
     /// its text, a form by its type. The first form shown is handed to handle, which is to close
-    /// it; every other dialog, and a handled form still open, ("… left open"), is closed here.
+    /// it; every other dialog is closed here, and so is a handled form that stayed open, named
+    /// with " left open".
     /// </summary>
     protected static List<string> Dialogs(Action open, Action<Form> handle = null)
     {

@@ -57,7 +57,7 @@ public abstract class FormTest : IDisposable
     protected static List<string> Dialogs(Action open, Action<Form> handle = null)
     {
         List<string> seen = new List<string>();
-        List<Form> handled = new List<Form>();
+        Form handled = null;
         ExceptionDispatchInfo failure = null;
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
         {
@@ -68,14 +68,14 @@ public abstract class FormTest : IDisposable
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     string name = text != null ? (string)text.GetValue(form) : form.GetType().Name;
-                    if (handle == null || text != null || handled.Count > 0)
+                    if (handle == null || text != null || handled != null)
                     {
-                        seen.Add(handled.Contains(form) ? name + " left open" : name);
+                        seen.Add(form == handled ? name + " left open" : name);
                         form.Close();
                         continue;
                     }
                     seen.Add(name);
-                    handled.Add(form);
+                    handled = form;
                     try
                     {
                         handle(form);

@@ -40,6 +40,19 @@ public abstract class FormTest : IDisposable
     }
 
     /// <summary>
+    /// Types text into box one character at a time, as the keyboard does, so that its limits hold.
+    /// </summary>
+    protected static void Type(TextBox box, string text)
+    {
+        MethodInfo wndProc = typeof(TextBoxBase).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+        foreach (char c in text)
+        {
+            // 0x0102 is WM_CHAR, the message a key press becomes.
+            wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+        }
+    }
+
+    /// <summary>
     /// Clicks the link of a LinkLabel, raising the LinkClicked event that its form listens to.
     /// </summary>
     protected static void ClickLink(LinkLabel link)

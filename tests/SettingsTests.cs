@@ -10,7 +10,7 @@ public class SettingsTests : FormTest
         using (SettingsForm form = new SettingsForm())
         {
             form.Show();
-            Control<TextBox>(form, "txtEmail").Text = " bob@example.net ";
+            Type(Control<TextBox>(form, "txtEmail"), " robert.longfellow.the.third@example-company.net ");
             Control<TextBox>(form, "txtApiCalendar").Text = "Api B";
             Control<TextBox>(form, "txtEventCalendar").Text = "Events B";
             Control<ComboBox>(form, "cboPollingInterval").SelectedIndex = 2;
@@ -22,7 +22,7 @@ public class SettingsTests : FormTest
         using (SettingsForm form = new SettingsForm())
         {
             form.Show();
-            Assert.Equal("bob@example.net", Control<TextBox>(form, "txtEmail").Text);
+            Assert.Equal("robert.longfellow.the.third@example-company.net", Control<TextBox>(form, "txtEmail").Text);
             Assert.Equal("Api B", Control<TextBox>(form, "txtApiCalendar").Text);
             Assert.Equal("Events B", Control<TextBox>(form, "txtEventCalendar").Text);
             Assert.Equal("6 hours", Control<ComboBox>(form, "cboPollingInterval").Text);
@@ -31,6 +31,9 @@ public class SettingsTests : FormTest
             LinkLabel calendar = Control<LinkLabel>(form, "linkGoogle");
             LinkLabel.Link embedded = calendar.Links[calendar.Links.Count - 1];
             Assert.Equal("link", calendar.Text.Substring(embedded.Start, embedded.Length));
+            // A changed sync interval alone is also handed to the service, which is missing here.
+            SettingsStore.SetSetting("SyncIntervalMinutes", "360");
+            Assert.StartsWith("Error saving settings.", Assert.Single(Dialogs(Control<Button>(form, "btnOk").PerformClick)));
         }
     }
 

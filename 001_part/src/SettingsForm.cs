@@ -202,6 +202,7 @@ public sealed class SettingsForm : Form
 			stored = SettingsStore.GetSetting("SyncIntervalMinutes", 360.ToString());
 			interval = ((ComboItem)cboSyncInterval.SelectedItem).Interval;
 			if (interval != int.Parse(stored)) {
+				serviceChanged = true;
 				SettingsStore.SetSetting("SyncIntervalMinutes", interval.ToString());
 			}
 			stored = SettingsStore.GetSetting("GoogleCalendarName", Helpers.GetApplicationTitle());
@@ -216,20 +217,21 @@ public sealed class SettingsForm : Form
 			}
 
 			if (serviceChanged) {
-				ServiceController service = new ServiceController("IxneRel");
-				// The service is signalled only while running; a stopped service picks up the new
-				// values when it next starts.
-				if (service.Status == ServiceControllerStatus.Running) {
-					IxneRel.Connector.Initialize();
-					try {
-						// 128 is the lowest custom command code a Windows service accepts; codes
-						// below it are reserved.
-						service.ExecuteCommand(128);
-					} catch (Exception commandEx) {
-						MessageBox.Show("Unable to notify the service." + Environment.NewLine + Environment.NewLine + commandEx.Message);
-						// A failed notification keeps the form open even though the settings were
-						// already written.
-						closeForm = false;
+				using (ServiceController service = new ServiceController("IxneRel")) {
+					// The service is signalled only while running; a stopped service picks up the new
+					// values when it next starts.
+					if (service.Status == ServiceControllerStatus.Running) {
+						IxneRel.Connector.Initialize();
+						try {
+							// 128 is the lowest custom command code a Windows service accepts; codes
+							// below it are reserved.
+							service.ExecuteCommand(128);
+						} catch (Exception commandEx) {
+							MessageBox.Show("Unable to notify the service." + Environment.NewLine + Environment.NewLine + commandEx.Message);
+							// A failed notification keeps the form open even though the settings were
+							// already written.
+							closeForm = false;
+						}
 					}
 				}
 			}
@@ -267,8 +269,9 @@ public sealed class SettingsForm : Form
 	}
 	private void linkEventCalendar_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		TimeWindowForm win = new TimeWindowForm();
-		win.ShowDialog();
+		using (TimeWindowForm win = new TimeWindowForm()) {
+			win.ShowDialog();
+		}
 	}
 	#endregion
 
@@ -331,7 +334,7 @@ public sealed class SettingsForm : Form
 		// 
 		this.txtEmail.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.txtEmail.Location = new Point(195, 84);
-		this.txtEmail.MaxLength = 32;
+		this.txtEmail.MaxLength = 254;
 		this.txtEmail.Name = "txtEmail";
 		this.txtEmail.Size = new Size(192, 22);
 		this.txtEmail.TabIndex = 2;

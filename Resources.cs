@@ -5,17 +5,17 @@ using System.Resources;
 
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
 [DebuggerNonUserCode]
-internal sealed class Resources2
+internal sealed class Resources
 {
 	private static ResourceManager resourceMan;
 	private static CultureInfo resourceCulture;
-	internal Resources2()
+	internal Resources()
 	{
 	}
 	internal static ResourceManager GetResourceManager()
 	{
 		if (object.ReferenceEquals(resourceMan, null)) {
-			ResourceManager temp = new ResourceManager("FMEEGui.Resources", typeof(Resources2).Assembly);
+			ResourceManager temp = new ResourceManager("FMEEGui.Resources", typeof(Resources).Assembly);
 			resourceMan = temp;
 		}
 		return resourceMan;

@@ -26,8 +26,8 @@ public sealed class SettingsForm : Form
 	private LinkLabel linkGoogleLogin;
 	private Label Label7;
 	private Label lblInstanceID;
-	private Button btnViewLog;
-	private LinkLabel linkEventCalendar;
+	private Button btnGoogle;
+	private LinkLabel linkTimeWindows;
 	public SettingsForm()
 	{
 		InitializeComponent();
@@ -75,22 +75,22 @@ public sealed class SettingsForm : Form
 		}		
 		cboSyncInterval.Items.Add(new ComboItem("24 " + hours, 1440));
 
-		// Grab the current settings from the registry.
+		// Grab the current settings from the settings file.
 		try {
 			txtEmail.Text = SettingsStore.GetSetting("GoogleEmail", string.Empty);
 			txtApiCalendar.Text = SettingsStore.GetSetting("ApiCalendarName", string.Empty);
 			// int.Parse throws on a non-numeric stored value; the catch below shows the message
 			// and leaves later fields unloaded.
-			int intPolling = int.Parse(SettingsStore.GetSetting("PollingIntervalMinutes", 15.ToString()));
+			int interval = int.Parse(SettingsStore.GetSetting("PollingIntervalMinutes", 15.ToString()));
 			// Brings a stored polling value below 90 up to 90 when serviceState is 0, since the
 			// shorter items were not added; e.g. a stored 15 shows as 90 minutes.
-			if (serviceState == 0 && intPolling < 90) {
-				intPolling = 90;
+			if (serviceState == 0 && interval < 90) {
+				interval = 90;
 			}
 			// Defaults to the last item, 24 hours, when the stored value matches no item.
 			cboPollingInterval.SelectedIndex = cboPollingInterval.Items.Count - 1;
 			for (int i = 0; i < cboPollingInterval.Items.Count; i++) {
-				if (((ComboItem)cboPollingInterval.Items[i]).Interval == intPolling) {
+				if (((ComboItem)cboPollingInterval.Items[i]).Interval == interval) {
 					cboPollingInterval.SelectedIndex = i;
 					break;
 				}
@@ -100,9 +100,9 @@ public sealed class SettingsForm : Form
 			// only item, stays selected.
 			cboSyncInterval.SelectedIndex = cboSyncInterval.Items.Count - 1;
 			if (serviceState > 0) {
-				intPolling = int.Parse(SettingsStore.GetSetting("SyncIntervalMinutes", 360.ToString()));
+				interval = int.Parse(SettingsStore.GetSetting("SyncIntervalMinutes", 360.ToString()));
 				for (int i = 0; i < cboSyncInterval.Items.Count; i++) {
-					if (((ComboItem)cboSyncInterval.Items[i]).Interval == intPolling) {
+					if (((ComboItem)cboSyncInterval.Items[i]).Interval == interval) {
 						cboSyncInterval.SelectedIndex = i;
 						break;
 					}
@@ -118,10 +118,10 @@ public sealed class SettingsForm : Form
 				chkLogging.Checked = false;
 			}
 			// Verify the core service is on and insert the running instance's unique id.
-			long sessionId = IxneRel.Connector.GetUniqueId();
+			long instanceId = IxneRel.Connector.GetUniqueId();
 			// Ids of 10 or below are shown as "not running".
-			if (sessionId > 10) {
-				lblInstanceID.Text = sessionId.ToString();
+			if (instanceId > 10) {
+				lblInstanceID.Text = instanceId.ToString();
 			} else {
 				lblInstanceID.Text = "not running";
 			}
@@ -263,11 +263,11 @@ public sealed class SettingsForm : Form
 	{
 		Close();
 	}
-	private void btnViewLog_Click(object sender, EventArgs e)
+	private void btnGoogle_Click(object sender, EventArgs e)
 	{
 		Process.Start("https://accounts.google.com/b/0/DelegateAccess?hl=en#delegate_dashboard");
 	}
-	private void linkEventCalendar_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	private void linkTimeWindows_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
 		using (TimeWindowForm win = new TimeWindowForm()) {
 			win.ShowDialog();
@@ -304,8 +304,8 @@ public sealed class SettingsForm : Form
 		this.linkGoogleLogin = new LinkLabel();
 		this.Label7 = new Label();
 		this.lblInstanceID = new Label();
-		this.btnViewLog = new Button();
-		this.linkEventCalendar = new LinkLabel();
+		this.btnGoogle = new Button();
+		this.linkTimeWindows = new LinkLabel();
 		this.SuspendLayout();
 		// 
 		// linkGoogle
@@ -491,36 +491,36 @@ public sealed class SettingsForm : Form
 		this.lblInstanceID.TabIndex = 20;
 		this.lblInstanceID.Text = "not running";
 		// 
-		// btnViewLog
+		// btnGoogle
 		// 
-		this.btnViewLog.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
-		this.btnViewLog.Location = new Point(312, 491);
-		this.btnViewLog.Name = "btnViewLog";
-		this.btnViewLog.Size = new Size(75, 25);
-		this.btnViewLog.TabIndex = 13;
-		this.btnViewLog.Text = "Google";
-		this.btnViewLog.UseVisualStyleBackColor = true;
-		this.btnViewLog.Click += new EventHandler(this.btnViewLog_Click);
+		this.btnGoogle.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.btnGoogle.Location = new Point(312, 491);
+		this.btnGoogle.Name = "btnGoogle";
+		this.btnGoogle.Size = new Size(75, 25);
+		this.btnGoogle.TabIndex = 13;
+		this.btnGoogle.Text = "Google";
+		this.btnGoogle.UseVisualStyleBackColor = true;
+		this.btnGoogle.Click += new EventHandler(this.btnGoogle_Click);
 		// 
-		// linkEventCalendar
+		// linkTimeWindows
 		// 
-		this.linkEventCalendar.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
-		this.linkEventCalendar.Location = new Point(-16, 240);
-		this.linkEventCalendar.Name = "linkEventCalendar";
-		this.linkEventCalendar.Size = new Size(462, 31);
-		this.linkEventCalendar.TabIndex = 6;
-		this.linkEventCalendar.TabStop = true;
-		this.linkEventCalendar.Text = "Time windows";
-		this.linkEventCalendar.TextAlign = ContentAlignment.MiddleCenter;
-		this.linkEventCalendar.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkEventCalendar_LinkClicked);
+		this.linkTimeWindows.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.linkTimeWindows.Location = new Point(-16, 240);
+		this.linkTimeWindows.Name = "linkTimeWindows";
+		this.linkTimeWindows.Size = new Size(462, 31);
+		this.linkTimeWindows.TabIndex = 6;
+		this.linkTimeWindows.TabStop = true;
+		this.linkTimeWindows.Text = "Time windows";
+		this.linkTimeWindows.TextAlign = ContentAlignment.MiddleCenter;
+		this.linkTimeWindows.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkTimeWindows_LinkClicked);
 		// 
 		// SettingsForm
 		// 
 		this.AutoScaleDimensions = new SizeF(6F, 13F);
 		this.AutoScaleMode = AutoScaleMode.Font;
 		this.ClientSize = new Size(430, 547);
-		this.Controls.Add(this.linkEventCalendar);
-		this.Controls.Add(this.btnViewLog);
+		this.Controls.Add(this.linkTimeWindows);
+		this.Controls.Add(this.btnGoogle);
 		this.Controls.Add(this.lblInstanceID);
 		this.Controls.Add(this.Label7);
 		this.Controls.Add(this.linkGoogleLogin);

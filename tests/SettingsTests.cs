@@ -91,7 +91,7 @@ public class SettingsTests : FormTest
         using (SettingsForm settings = new SettingsForm())
         {
             settings.Show();
-            Assert.Equal(new[] { "TimeWindowForm" }, Dialogs(() => ClickLink(Control<LinkLabel>(settings, "linkEventCalendar")), form =>
+            Assert.Equal(new[] { "TimeWindowForm" }, Dialogs(() => ClickLink(Control<LinkLabel>(settings, "linkTimeWindows")), form =>
             {
                 Control<CheckBox>(form, "schedEnabledChk").Checked = true;
                 for (int i = 0; i < pickers.Length; i++)

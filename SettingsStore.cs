@@ -9,7 +9,7 @@ internal sealed class SettingsStore
     {
     }
 
-    static object spConfigFileMutex = new object();
+    static object settingsFileLock = new object();
 
     internal static string GetSetting(string key, string defaultValue)
     {
@@ -52,7 +52,7 @@ internal sealed class SettingsStore
     {
         try
         {
-            lock (spConfigFileMutex)
+            lock (settingsFileLock)
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
@@ -84,7 +84,6 @@ internal sealed class SettingsStore
         catch (Exception e)
         {
             MessageBox.Show(n.ei(1893147176) + e.Message);
-            return;
         }
     }
 }

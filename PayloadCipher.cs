@@ -5,29 +5,29 @@ internal static class PayloadCipher
     /// <summary>
     /// The transformed data length will be the same as the input data length.
     /// </summary>
-    public static Byte[] Transform(Byte[] source, Byte[] password)
+    public static Byte[] Transform(Byte[] key, Byte[] data)
     {
-        Byte PasswordE = source[1];
-        Int32 len = password.Length;
-        Byte Mask = (Byte)((len + 11) ^ (PasswordE + 7));
-        UInt32 rand = (UInt32)(source[0] | ((UInt32)source[2] << 8)) + ((UInt32)Mask << 3);
+        Byte keyByte = key[1];
+        Int32 len = data.Length;
+        Byte mask = (Byte)((len + 11) ^ (keyByte + 7));
+        UInt32 rand = (key[0] | ((UInt32)key[2] << 8)) + ((UInt32)mask << 3);
 
-        UInt16 strs = 0;
+        UInt16 randomBits = 0;
         for (int i = 0; i < len; i++)
         {
             if ((i & 1) == 0)
             {
                 rand = rand * 214013u + 2531011u;
-                strs = (UInt16)(rand >> 16);
+                randomBits = (UInt16)(rand >> 16);
             }
 
-            Byte mask2 = (Byte)strs;
-            strs >>= 8;
+            Byte randomByte = (Byte)randomBits;
+            randomBits >>= 8;
 
-            Byte tmpByte = password[i];
-            password[i] = (Byte)(((tmpByte ^ PasswordE) ^ (Mask + 3)) ^ mask2);
-            Mask = tmpByte;
+            Byte inputByte = data[i];
+            data[i] = (Byte)(((inputByte ^ keyByte) ^ (mask + 3)) ^ randomByte);
+            mask = inputByte;
         }
-        return password;
+        return data;
     }
 }

@@ -23,7 +23,7 @@ public sealed partial class CredentialsForm : Form
 	{
 		InitializeComponent();
 		// Load handler is attached after the controls are built.
-		Load += new global::System.EventHandler(OnLoad);
+		Load += OnLoad;
 	}
 	private void OnLoad(object sender, EventArgs e)
 	{

@@ -81,7 +81,7 @@ public sealed class SettingsForm : Form
 			txtApiCalendar.Text = SettingsStore.GetSetting("ApiCalendarName", string.Empty);
 			// int.Parse throws on a non-numeric stored value; the catch below shows the message
 			// and leaves later fields unloaded.
-			int interval = int.Parse(SettingsStore.GetSetting("PollingIntervalMinutes", 15.ToString()));
+			int interval = int.Parse(SettingsStore.GetSetting("PollingIntervalMinutes", "15"));
 			// Brings a stored polling value below 90 up to 90 when serviceState is 0, since the
 			// shorter items were not added; e.g. a stored 15 shows as 90 minutes.
 			if (serviceState == 0 && interval < 90) {
@@ -100,7 +100,7 @@ public sealed class SettingsForm : Form
 			// only item, stays selected.
 			cboSyncInterval.SelectedIndex = cboSyncInterval.Items.Count - 1;
 			if (serviceState > 0) {
-				interval = int.Parse(SettingsStore.GetSetting("SyncIntervalMinutes", 360.ToString()));
+				interval = int.Parse(SettingsStore.GetSetting("SyncIntervalMinutes", "360"));
 				for (int i = 0; i < cboSyncInterval.Items.Count; i++) {
 					if (((ComboItem)cboSyncInterval.Items[i]).Interval == interval) {
 						cboSyncInterval.SelectedIndex = i;
@@ -191,7 +191,7 @@ public sealed class SettingsForm : Form
 				serviceChanged = true;
 				SettingsStore.SetSetting("ApiCalendarName", txtApiCalendar.Text.Trim());
 			}
-			stored = SettingsStore.GetSetting("PollingIntervalMinutes", 15.ToString());
+			stored = SettingsStore.GetSetting("PollingIntervalMinutes", "15");
 			int interval = ((ComboItem)cboPollingInterval.SelectedItem).Interval;
 			// int.Parse throws if the stored value is not a number, which ends the save with an
 			// error and keeps the form open.
@@ -199,7 +199,7 @@ public sealed class SettingsForm : Form
 				serviceChanged = true;
 				SettingsStore.SetSetting("PollingIntervalMinutes", interval.ToString());
 			}
-			stored = SettingsStore.GetSetting("SyncIntervalMinutes", 360.ToString());
+			stored = SettingsStore.GetSetting("SyncIntervalMinutes", "360");
 			interval = ((ComboItem)cboSyncInterval.SelectedItem).Interval;
 			if (interval != int.Parse(stored)) {
 				serviceChanged = true;
